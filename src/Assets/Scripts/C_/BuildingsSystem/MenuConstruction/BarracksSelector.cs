@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class BarracksSelector : MonoBehaviour {
+	
+
+	public AudioClip sound;
+	
+	void OnMouseOver()
+	{
+		if(Input.GetMouseButtonDown(0))
+		{
+			audio.PlayOneShot(sound);
+			Mouse.selectedBuilding = 3;
+		}
+	}
+}

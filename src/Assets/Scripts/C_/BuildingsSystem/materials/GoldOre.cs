@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GoldOre : MonoBehaviour {
+
+	[System.NonSerialized]
+	public static int Gold;
+
+	void Start () {
+		Gold = 50;
+	}
+	
+	void Update () {
+		if(Gold == 0)
+			Destroy(gameObject);
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class StoneOre : MonoBehaviour {
+
+	[System.NonSerialized]
+	public static int Stone;
+
+	void Start () {
+		Stone = 50;
+	}
+	
+	void Update () {
+		if(Stone == 0)
+			Destroy(gameObject);
+	}
+}

@@ -280,7 +280,7 @@ public class Hud : MonoBehaviour {
 		
 		if(Mouse.selectedBuilding == 666)//gameover
 		{
-			GOtimer += Time.deltaTime;
+			GOtimer += Time.unscaledDeltaTime;
 			GUI.skin = GO;
 			GUI.Label(new Rect(0,0,Screen.width,Screen.height),"GAME OVER");
 			if(GOtimer >=4) Application.Quit();

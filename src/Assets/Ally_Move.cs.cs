@@ -227,6 +227,12 @@ public class Ally_Move : MonoBehaviour
  			
  			City_Center.stone += Stone  ;
  			Stone = 0;
+ 			City_Center.coal += Coal  ;
+ 			Coal = 0;
+ 			City_Center.iron += iron  ;
+ 			iron = 0;
+ 			City_Center.gold += Gold  ;
+ 			Gold = 0;
 		}
 	
 	

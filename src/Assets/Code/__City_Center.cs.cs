@@ -39,6 +39,9 @@ public class City_Center : MonoBehaviour
 	{	
 		Hp = 20;
 		Position = gameObject.transform;
+		x = transform.position.x;
+		y = transform.position.y;
+		z = transform.position.z;
 		cont = 1;
 		timer = 5;
 		mouseOver = 0;

@@ -18,7 +18,7 @@ public class AtackAreaZ : MonoBehaviour
 	
 	public virtual void OnCollisionEnter(Collision Colisor)
 	{
-		if(Colisor.gameObject.tag =="Ally" || Colisor.gameObject.tag == "CenterCity")
+		if(Colisor.gameObject.tag =="Ally" || Colisor.gameObject.tag == "CityCenter")
 		{
 			ZombieScript.anim.SetBool("Hiting" , true);
 		}

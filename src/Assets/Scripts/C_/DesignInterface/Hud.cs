@@ -274,6 +274,7 @@ public class Hud : MonoBehaviour {
 
 				Fire.SetActive(true);
 				City_Center.coal -= 20;
+				FireExist = true;
 			}
 			
 		}

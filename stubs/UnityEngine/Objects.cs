@@ -191,7 +191,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			foreach (GameObject o in Live())
-				foreach (Behaviour b in o.components.OfType<Behaviour>().Where(b => !b.started).ToArray())
+				foreach (Behaviour b in o.components.OfType<Behaviour>().Where(c => !c.started).ToArray())
 				{
 					b.started = true;
 					if (Alive(o)) Call(b, "Start", null);

@@ -81,17 +81,18 @@ public class Jobs : Play
 	internal static void WorksTheSource(string worker, string source, Type script, string carried)
 	{
 		Scene.Clear();
-		GameObject ore = Make(source, 0, 0, script, typeof(SphereCollider));
+		GameObject ore = Make(source, 0, 0, script, typeof(SphereCollider)), other = Make(source, 9, 9, script);
 		Ally_Move unit = Get<Ally_Move>(Make(worker, 0, 1, typeof(Ally_Move), typeof(Animator), typeof(SphereCollider)));
 		FieldInfo left = script.GetFields()[0], held = typeof(Ally_Move).GetField(carried);
 		Run(2.5f);
-		int full = (int)left.GetValue(null) + 1;
+		int full = (int)left.GetValue(other.GetComponent(script));
 		Assert.Equal(1, (int)held.GetValue(unit));
 		Run(22);
-		Assert.Equal((10, full - 10, false), ((int)held.GetValue(unit), (int)left.GetValue(null), unit.mining));
-		left.SetValue(null, 0);
+		Assert.Equal((10, full - 10, full, false), ((int)held.GetValue(unit), (int)left.GetValue(ore.GetComponent(script)), (int)left.GetValue(other.GetComponent(script)), unit.mining));
+		left.SetValue(ore.GetComponent(script), 0);
 		Scene.Frame();
 		Assert.DoesNotContain(ore, Scene.objects);
+		Assert.Contains(other, Scene.objects);
 	}
 
 	[Fact]

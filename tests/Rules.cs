@@ -26,7 +26,7 @@ public class Rules : Play
 	[Fact]
 	public void AFullMinerDoesNotMineAndOnlyVillagersGoToSchool()
 	{
-		Make("OreStone", 0, 0, typeof(StoneOre), typeof(SphereCollider));
+		StoneOre ore = Get<StoneOre>(Make("OreStone", 0, 0, typeof(StoneOre), typeof(SphereCollider)));
 		Make("school", 10, 0, typeof(School), typeof(SphereCollider));
 		GameObject full = Make("Miner", 0, 5, typeof(Ally_Move), typeof(Animator), typeof(SphereCollider));
 		GameObject other = Make("Miner", 10, 5, typeof(Ally_Move), typeof(Animator), typeof(SphereCollider));
@@ -35,7 +35,7 @@ public class Rules : Play
 		full.transform.position = new Vector3(0, 0, 1);
 		other.transform.position = new Vector3(10, 0, 1);
 		Run(3);
-		Assert.Equal((false, 50), (Get<Ally_Move>(full).mining, StoneOre.Stone));
+		Assert.Equal((false, 50), (Get<Ally_Move>(full).mining, ore.Stone));
 		Assert.Equal(0, Hud.villagers);
 		Assert.Contains(other, Scene.objects);
 	}

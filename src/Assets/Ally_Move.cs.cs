@@ -29,6 +29,11 @@ public class Ally_Move : MonoBehaviour
 	public int Gold ;
 	public int wood ;
 	public int tipo;
+	StoneOre stoneOre;
+	CoalOre coalOre;
+	IronOre ironOre;
+	GoldOre goldOre;
+	Arvore arvore;
 	
 	
 	
@@ -75,7 +80,7 @@ public class Ally_Move : MonoBehaviour
     			{
     				timer = 0;
     				Stone ++;
-    				StoneOre.Stone -- ;
+    				stoneOre.Stone -- ;
 						
     			}
    				
@@ -97,7 +102,7 @@ public class Ally_Move : MonoBehaviour
     			{
     				timer = 0;
     				Coal ++;
-    				CoalOre.Coal -- ;
+    				coalOre.Coal -- ;
 						
     			}
    				
@@ -120,7 +125,7 @@ public class Ally_Move : MonoBehaviour
     			{
     				timer = 0;
     				iron ++;
-    				IronOre.Iron -- ;
+    				ironOre.Iron -- ;
 						
     			}
    				
@@ -143,7 +148,7 @@ public class Ally_Move : MonoBehaviour
     			{
     				timer = 0;
     				Gold ++;
-    				GoldOre.Gold -- ;
+    				goldOre.Gold -- ;
 						
     			}
    				
@@ -167,7 +172,7 @@ public class Ally_Move : MonoBehaviour
     			{
     				timer = 0;
     				wood ++;
-					Arvore.wood --;
+					arvore.wood --;
 						
     			}
    				
@@ -207,6 +212,7 @@ public class Ally_Move : MonoBehaviour
  			Debug.Log("Entrou na Zona de cortar mandeira");
  			mining = true;
  			tipo = 5;
+ 			arvore = (Arvore)Colisor.gameObject.GetComponent(typeof(Arvore));
  			transform.LookAt(Colisor.transform);
 		}
 	
@@ -241,6 +247,7 @@ public class Ally_Move : MonoBehaviour
  			
  			mining = true;
  			tipo = 1;
+ 			stoneOre = (StoneOre)Colisor.gameObject.GetComponent(typeof(StoneOre));
  			transform.LookAt(Colisor.transform);
 		}
 	 
@@ -249,6 +256,7 @@ public class Ally_Move : MonoBehaviour
  			
  			mining = true;
  			tipo = 2;
+ 			coalOre = (CoalOre)Colisor.gameObject.GetComponent(typeof(CoalOre));
 			transform.LookAt(Colisor.transform);
 		}
 	 
@@ -257,6 +265,7 @@ public class Ally_Move : MonoBehaviour
  			
  			mining = true;
  			tipo = 3;
+ 			ironOre = (IronOre)Colisor.gameObject.GetComponent(typeof(IronOre));
 			transform.LookAt(Colisor.transform);
 		}
 	 
@@ -265,6 +274,7 @@ public class Ally_Move : MonoBehaviour
 		{
  			mining = true;
  			tipo = 4;
+			goldOre = (GoldOre)Colisor.gameObject.GetComponent(typeof(GoldOre));
 			transform.LookAt(Colisor.transform);
 		}
 	 

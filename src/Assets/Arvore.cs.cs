@@ -4,7 +4,7 @@ using UnityEngine;
 public class Arvore : MonoBehaviour
 {
 
-	public static int wood;
+	public int wood;
 	// Use this for initialization
 	public virtual void Start ()
 	{

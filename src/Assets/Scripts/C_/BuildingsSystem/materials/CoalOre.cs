@@ -4,7 +4,7 @@ using UnityEngine;
 public class CoalOre : MonoBehaviour {
 
 	[System.NonSerialized]
-	public static int Coal;
+	public int Coal;
 
 	void Start () {
 		Coal = 50;

@@ -4,7 +4,7 @@ using UnityEngine;
 public class GoldOre : MonoBehaviour {
 
 	[System.NonSerialized]
-	public static int Gold;
+	public int Gold;
 
 	void Start () {
 		Gold = 50;

@@ -4,7 +4,7 @@ using UnityEngine;
 public class IronOre : MonoBehaviour {
 
 	[System.NonSerialized]
-	public static int Iron;
+	public int Iron;
 
 	void Start () {
 		Iron = 50;

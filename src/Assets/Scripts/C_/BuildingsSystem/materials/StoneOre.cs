@@ -4,7 +4,7 @@ using UnityEngine;
 public class StoneOre : MonoBehaviour {
 
 	[System.NonSerialized]
-	public static int Stone;
+	public int Stone;
 
 	void Start () {
 		Stone = 50;

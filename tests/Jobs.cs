@@ -295,12 +295,17 @@ public class Jobs : Play
 		Assert.True(zombie.activeSelf);
 	}
 
+	internal static GameObject Zombie(GameObject city, float x, float z)
+	{
+		GameObject zombie = Make("Enemy", x, z, typeof(ZombieScript), typeof(DetectorZ), typeof(AtackAreaZ), typeof(Animator), typeof(Rigidbody), typeof(SphereCollider));
+		Get<ZombieScript>(zombie).CityCenter = city;
+		return zombie;
+	}
+
 	[Fact]
 	public void J15_AZombieWalksToTheCityAndWearsItDown()
 	{
-		GameObject city = Make("CityCenter", 0, 0, typeof(City_Center), typeof(SphereCollider));
-		GameObject zombie = Make("Enemy", 0, 10, typeof(ZombieScript), typeof(DetectorZ), typeof(AtackAreaZ), typeof(Animator), typeof(Rigidbody), typeof(SphereCollider));
-		Get<ZombieScript>(zombie).CityCenter = city;
+		GameObject zombie = Zombie(Make("CityCenter", 0, 0, typeof(City_Center), typeof(SphereCollider)), 0, 10);
 		Run(5);
 		Assert.InRange(zombie.transform.position.z, 4.8f, 5.2f);
 		Run(5);

@@ -100,18 +100,15 @@ public class Rules : Play
 	}
 
 	[Fact]
-	public void AZombieTurnsOnADetectedAllyAndItsAttackAreaSeesTheCity()
+	public void EachZombieHitsItsOwnAllyWithItsOwnAnimatorAndOnlyTheCityLosesHp()
 	{
-		GameObject city = Make("CityCenter", 0, 0, typeof(SphereCollider));
-		GameObject zombie = Make("Enemy", 0, 10, typeof(ZombieScript), typeof(Animator), typeof(Rigidbody));
-		Get<ZombieScript>(zombie).CityCenter = city;
-		Make("Detector", 5, 10, typeof(DetectorZ), typeof(SphereCollider));
-		GameObject ally = Make("Ally", 5, 10.5f, typeof(SphereCollider));
+		City_Center.Hp = 20;
+		GameObject city = Make("CityCenter", 0, 0, typeof(SphereCollider)), ally = Make("Ally", 0, 9.5f, typeof(SphereCollider));
+		ZombieScript near = Get<ZombieScript>(Jobs.Zombie(city, 0, 10)), far = Get<ZombieScript>(Jobs.Zombie(city, 20, 10));
 		GameObject area = Make("AttackArea", 0, 5, typeof(AtackAreaZ), typeof(Animator), typeof(SphereCollider));
-		Run(1);
-		Assert.Same(ally.transform, ZombieScript.Alvo);
-		Assert.True(zombie.transform.position.x > 0.5f);
-		Assert.False(Get<Animator>(area).GetBool("Hiting"));
+		Run(3);
+		Assert.Equal((ally.transform, city.transform, 20), (near.Alvo, far.Alvo, City_Center.Hp));
+		Assert.Equal((true, false, false), (Get<Animator>(near.gameObject).GetBool("Hiting"), Get<Animator>(far.gameObject).GetBool("Hiting"), Get<Animator>(area).GetBool("Hiting")));
 		area.transform.position = new Vector3(0, 0, 0.5f);
 		Scene.Frame();
 		Assert.True(Get<Animator>(area).GetBool("Hiting"));

@@ -3,11 +3,12 @@ using UnityEngine;
 [System.Serializable]
 public class AtackAreaZ : MonoBehaviour
 {
+	Animator anim;
 
 	// Use this for initialization
 	public virtual void Start ()
 	{
-		ZombieScript.anim = (Animator)GetComponent(typeof(Animator));
+		anim = (Animator)GetComponent(typeof(Animator));
 	}
 	
 	// Update is called once per frame
@@ -20,7 +21,7 @@ public class AtackAreaZ : MonoBehaviour
 	{
 		if(Colisor.gameObject.tag =="Ally" || Colisor.gameObject.tag == "CityCenter")
 		{
-			ZombieScript.anim.SetBool("Hiting" , true);
+			anim.SetBool("Hiting" , true);
 		}
 	}
 }

@@ -21,7 +21,7 @@ public class DetectorZ : MonoBehaviour
 		
 		if (colisor.gameObject.tag == "Ally" )
 		{
-			ZombieScript.Alvo = colisor.gameObject.transform;
+			((ZombieScript)GetComponent(typeof(ZombieScript))).Alvo = colisor.gameObject.transform;
 		}
 			
 			

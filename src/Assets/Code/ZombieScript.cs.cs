@@ -3,11 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public class ZombieScript : MonoBehaviour
 {
-	public static Transform Alvo;
+	public Transform Alvo;
 	public GameObject CityCenter;
 	public float velocidade ;
 	public bool atacking;
-	public static Animator anim;
+	public Animator anim;
 	public float timer;
 	public bool Cdano;
 	
@@ -68,7 +68,7 @@ public class ZombieScript : MonoBehaviour
 	{
 		//variavel bool para o uso do if
 		bool ativacao = true ;
-		if ( Cdano == ativacao)
+		if ( Cdano == ativacao && Colider.gameObject.tag=="CityCenter")
 		{
 			Cdano = false;
 			City_Center.Hp -- ;

@@ -219,15 +219,15 @@ public class Jobs : Play
 	public void J10_TheBuilderPanelRaisesBarracksAndArcherCampWithSmoke()
 	{
 		Hud hud = BuilderPanel();
-		City_Center.wood = 110;
-		City_Center.stone = 30;
+		City_Center.wood = 220;
+		City_Center.stone = 60;
 		Button(4, 80);
 		Assert.True(hud.barrack.activeSelf && hud.barrackSmoke.activeSelf);
 		Assert.Same(hud.BuildSound, Get<AudioSource>(hud.gameObject).played);
-		Assert.Equal((60, 20), (City_Center.wood, City_Center.stone));
+		Assert.Equal((170, 50), (City_Center.wood, City_Center.stone));
 		Button(4, 90);
 		Assert.True(hud.ArcherCamp.activeSelf && hud.ArcherCampSmoke.activeSelf);
-		Assert.Equal((0, 0), (City_Center.wood, City_Center.stone));
+		Assert.Equal((110, 30), (City_Center.wood, City_Center.stone));
 		Run(2);
 		Assert.InRange(hud.barrack.transform.position.y, -0.6f, -0.4f);
 		Run(3.3f);
@@ -235,6 +235,9 @@ public class Jobs : Play
 		Assert.InRange(hud.barrack.transform.position.y, 0.0009f, 0.03f);
 		Run(0.3f);
 		Assert.False(Get<ParticleEmitter>(hud.barrackSmoke).emit);
+		Button(4, 80);
+		Button(4, 90);
+		Assert.Equal((110, 30), (City_Center.wood, City_Center.stone));
 	}
 
 	[Fact]

@@ -233,6 +233,7 @@ public class Hud : MonoBehaviour {
 		if(Mouse.selectedBuilding == 5)//construtor
 		{
 			if(GUI.Button(new Rect(Screen.width/100*4,Screen.height/100 * 80 , 64, 64 ),barrackIco) 
+				&& barrackExist == false
 				&& City_Center.wood >= 50 
 				&& City_Center.stone >= 10)
 			{
@@ -247,6 +248,7 @@ public class Hud : MonoBehaviour {
 			
 			
 			if(GUI.Button(new Rect(Screen.width/100*4,Screen.height/100 * 90 , 64, 64 ),ArcherCampIco) 
+				&& archercampExist == false
 				&& City_Center.wood >= 60 
 				&& City_Center.stone >= 20)
 			{

@@ -384,11 +384,12 @@ public class Jobs : Play
 			Texture[] pictures = { new Texture(), new Texture() };
 			script.GetField("Imagens").SetValue(screen.GetComponent(script), pictures);
 			Scene.Frame();
+			Run(2.8f);
 			Assert.Same(pictures[0], shown.mainTexture);
-			Scene.Frame();
+			Run(0.4f);
 			Assert.Same(pictures[1], shown.mainTexture);
 			Assert.Null(Application.loadedLevelName);
-			Run(0.2f);
+			Run(3.2f);
 			Assert.Equal(next, Application.loadedLevelName);
 			Application.loadedLevelName = null;
 		}

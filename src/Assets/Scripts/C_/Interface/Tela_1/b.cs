@@ -18,7 +18,7 @@ public class b : MonoBehaviour {
 		
 		TempoParaPassar +=1*Time.deltaTime;//incrimenta assim que passa as fases
 		
-		if(i < Imagens.Length && TempoParaPassar > Time.deltaTime)
+		if(i < Imagens.Length && TempoParaPassar > 3)
 			{
 				i ++; //i recebe +1
 				if(i < Imagens.Length)

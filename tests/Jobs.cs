@@ -267,6 +267,7 @@ public class Jobs : Play
 		City_Center.gold = 6;
 		Scene.Frame();
 		Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, GUI.labels.Take(6));
+		Assert.All(GUI.drawn.Skip(1), icon => Assert.InRange(icon.rect.y + icon.rect.height, Screen.height / 3 * 2, Screen.height));
 		City_Center.food = 7;
 		Scene.Frame();
 		Assert.Equal("7", GUI.labels[0]);

@@ -114,8 +114,8 @@ public class Hud : MonoBehaviour {
 		GUI.DrawTexture(new Rect(Screen.width/100*55,Screen.height/100*95,38,38),icoiron);
 		GUI.Label(new Rect(Screen.width/100*58,Screen.height/100*96.5f,38,38),City_Center.iron.ToString());		
 		//ouro
-		GUI.DrawTexture(new Rect(Screen.width/100*55,Screen.height/100*100,38,38),icogold);
-		GUI.Label(new Rect(Screen.width/100*58,Screen.height/100*101.5f,38,38),City_Center.gold.ToString());	
+		GUI.DrawTexture(new Rect(Screen.width/100*55,Screen.height/100*70,38,38),icogold);
+		GUI.Label(new Rect(Screen.width/100*58,Screen.height/100*71.5f,38,38),City_Center.gold.ToString());	
 	
 		// ## Fim da desenha os recursos dos jogador
 		

@@ -72,7 +72,7 @@ public class Rules : Play
 	[Fact]
 	public void TheSchoolNeedsAStudentAndTheGoldAndMakesOneBuilder()
 	{
-		Jobs.SchoolPanel();
+		Hud hud = Jobs.SchoolPanel();
 		Button(16, 80);
 		Assert.Null(GameObject.Find("Miner(Clone)"));
 		Hud.villagers = 2;
@@ -82,6 +82,8 @@ public class Rules : Play
 		City_Center.gold = 100;
 		Button(22, 80);
 		Button(22, 80);
+		hud.faznumber = 5;
+		Button(4, 80);
 		Assert.Equal((1, 60), (Hud.villagers, City_Center.gold));
 	}
 

@@ -181,6 +181,7 @@ public class Hud : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width/100*18,Screen.height/100*94,28,28),vlr_mineiro.ToString());		
 		
 			if(GUI.Button(new Rect(Screen.width/100*4,Screen.height/100 * 80 , 64, 64 ),faz) 
+				&& faznumber < 5
 				&& villagers > 0
 				&& City_Center.gold >= vlr_fazendeiro)
 			{

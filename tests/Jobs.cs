@@ -82,14 +82,15 @@ public class Jobs : Play
 	{
 		Scene.Clear();
 		GameObject ore = Make(source, 0, 0, script, typeof(SphereCollider)), other = Make(source, 9, 9, script);
+		Component worked = ore.GetComponent(script), spare = other.GetComponent(script);
 		Ally_Move unit = Get<Ally_Move>(Make(worker, 0, 1, typeof(Ally_Move), typeof(Animator), typeof(SphereCollider)));
 		FieldInfo left = script.GetFields()[0], held = typeof(Ally_Move).GetField(carried);
 		Run(2.5f);
-		int full = (int)left.GetValue(other.GetComponent(script));
+		int full = (int)left.GetValue(spare);
 		Assert.Equal(1, (int)held.GetValue(unit));
 		Run(22);
-		Assert.Equal((10, full - 10, full, false), ((int)held.GetValue(unit), (int)left.GetValue(ore.GetComponent(script)), (int)left.GetValue(other.GetComponent(script)), unit.mining));
-		left.SetValue(ore.GetComponent(script), 0);
+		Assert.Equal((10, full - 10, full, false), ((int)held.GetValue(unit), (int)left.GetValue(worked), (int)left.GetValue(spare), unit.mining));
+		left.SetValue(worked, 0);
 		Scene.Frame();
 		Assert.DoesNotContain(ore, Scene.objects);
 		Assert.Contains(other, Scene.objects);

@@ -378,7 +378,7 @@ public class Jobs : Play
 	[Fact]
 	public void J19_TheIntroShowsItsPicturesThenLoadsTheNextScene()
 	{
-		foreach (var (script, next) in new[] { (typeof(a), "Intro 02"), (typeof(b), "Menu") })
+		foreach (var (script, next) in new[] { (typeof(FirstIntro), "Intro 02"), (typeof(SecondIntro), "Menu") })
 		{
 			Scene.Clear();
 			GameObject screen = Make("Screen", 0, 0, script, typeof(Renderer));

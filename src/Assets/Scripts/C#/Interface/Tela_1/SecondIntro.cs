@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class a : MonoBehaviour {
+public class SecondIntro : MonoBehaviour {
 
 	public Texture[] Imagens;//texturas que serao colocadas
 	float TempoParaPassar;
@@ -10,7 +10,7 @@ public class a : MonoBehaviour {
 	void Start () 
 	{
 		i = 0; //recebe a primeira imagem do array
-		renderer.material.mainTexture = Imagens[i] as Texture;//Comeca com a primeira imagem na textura
+		renderer.material.mainTexture = Imagens[i];//Comeca com a primeira imagem na textura
 	}
 	
 	void Update () 
@@ -22,11 +22,11 @@ public class a : MonoBehaviour {
 			{
 				i ++; //i recebe +1
 				if(i < Imagens.Length)
-				renderer.material.mainTexture = Imagens[i] as Texture;//textura vai trocar a imagem
+				renderer.material.mainTexture = Imagens[i];//textura vai trocar a imagem
 				TempoParaPassar = 0; //tempo vai zerar
 			}
 		
-		if(i >= Imagens.Length) Application.LoadLevel("Intro 02");
+		if(i >= Imagens.Length) Application.LoadLevel("Menu");
 		//verifica quando i receber o final da array de imagens, saltar para proxima cena
 	}
 }

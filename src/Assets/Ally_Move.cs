@@ -53,7 +53,6 @@ public class Ally_Move : MonoBehaviour
 	Debug.Log("cont =  " + City_Center.cont);
     }
     public virtual void Update (){
-		bool trg = true ;
 		pather = GameObject.Find("PathFinder(Clone)");
 		if(PlayerView.selected == id && !mining && pather != null)
 		{
@@ -67,7 +66,7 @@ public class Ally_Move : MonoBehaviour
 			transform.Translate(0 ,0 , Time.deltaTime * 1 );			
 		}
 		
-		if (mining == trg && tipo == 1){
+		if (mining && tipo == 1){
 			
 			delay = 2.0f;		
     		timer += Time.deltaTime*1;
@@ -89,7 +88,7 @@ public class Ally_Move : MonoBehaviour
 				anim.SetBool("mining", false);
 			}
 		}
-	if (mining == trg && tipo == 2){
+	if (mining && tipo == 2){
 			
 			delay = 2.0f;		
     		timer += Time.deltaTime*1;
@@ -112,7 +111,7 @@ public class Ally_Move : MonoBehaviour
 			}
 		}
 	
-	if (mining == trg && tipo == 3){
+	if (mining && tipo == 3){
 			
 			delay = 2.0f;		
     		timer += Time.deltaTime*1;
@@ -135,7 +134,7 @@ public class Ally_Move : MonoBehaviour
 			}
 		}
 	
-	if (mining == trg && tipo == 4){
+	if (mining && tipo == 4){
 			
 			delay = 2.0f;		
     		timer += Time.deltaTime*1;
@@ -160,7 +159,7 @@ public class Ally_Move : MonoBehaviour
 	
 	
 	
-	if (mining == trg && tipo == 5){
+	if (mining && tipo == 5){
 		Debug.Log("entrou no if de cortar madeira");
 			delay = 2.0f;		
     		timer += Time.deltaTime*1;

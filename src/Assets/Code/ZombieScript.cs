@@ -26,9 +26,7 @@ public class ZombieScript : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		//variavel bool para o uso do if
-		bool ativacao = true ;
-		if(atacking != ativacao)
+		if(!atacking)
 		{
 			transform.LookAt(Alvo);
 			Quaternion rotation = transform.rotation;
@@ -66,9 +64,7 @@ public class ZombieScript : MonoBehaviour
 	
 	public virtual void OnCollisionStay(Collision Colider)
 	{
-		//variavel bool para o uso do if
-		bool ativacao = true ;
-		if ( Cdano == ativacao && Colider.gameObject.tag=="CityCenter")
+		if ( Cdano && Colider.gameObject.tag=="CityCenter")
 		{
 			Cdano = false;
 			City_Center.Hp -- ;

@@ -88,8 +88,6 @@ public class Hud : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		bool pi = true;
-		
 		// ## Desenha a interface
 		GUI.skin = skin;
 		GUI.depth = 1;
@@ -132,7 +130,7 @@ public class Hud : MonoBehaviour {
 			
 			//Villager
 			if(GUI.Button(new Rect(Screen.width/100*4,Screen.height/100*80,64,64),Villager) &&
-				City_Center.create == pi &&
+				City_Center.create &&
 				City_Center.food >= 10)
 				{
 					City_Center.food -= 10;

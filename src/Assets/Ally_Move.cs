@@ -69,7 +69,7 @@ public class Ally_Move : MonoBehaviour
 		if (mining && tipo == 1){
 			
 			delay = 2.0f;		
-    		timer += Time.deltaTime*1;
+    		timer += Time.deltaTime;
 			anim.SetBool("mining", true);
 			
 			Debug.Log("Mining Ativado");
@@ -91,7 +91,7 @@ public class Ally_Move : MonoBehaviour
 	if (mining && tipo == 2){
 			
 			delay = 2.0f;		
-    		timer += Time.deltaTime*1;
+    		timer += Time.deltaTime;
 			anim.SetBool("mining", true);
 			
 			Debug.Log("Mining Ativado");
@@ -114,7 +114,7 @@ public class Ally_Move : MonoBehaviour
 	if (mining && tipo == 3){
 			
 			delay = 2.0f;		
-    		timer += Time.deltaTime*1;
+    		timer += Time.deltaTime;
 			anim.SetBool("mining", true);
 			
 			Debug.Log("Mining Ativado");
@@ -137,7 +137,7 @@ public class Ally_Move : MonoBehaviour
 	if (mining && tipo == 4){
 			
 			delay = 2.0f;		
-    		timer += Time.deltaTime*1;
+    		timer += Time.deltaTime;
 			anim.SetBool("mining", true);
 			
 			Debug.Log("Mining Ativado");
@@ -162,7 +162,7 @@ public class Ally_Move : MonoBehaviour
 	if (mining && tipo == 5){
 		Debug.Log("entrou no if de cortar madeira");
 			delay = 2.0f;		
-    		timer += Time.deltaTime*1;
+    		timer += Time.deltaTime;
 			anim.SetBool("mining", true);
 			
 			if (wood  < 10)

@@ -67,7 +67,7 @@ public class City_Center : MonoBehaviour
 		
 		 
 		if (timer > 0){
-    		timer -= Time.deltaTime*1;
+    		timer -= Time.deltaTime;
 			time = (int) timer ;
 			create = false;
 		}

@@ -40,7 +40,7 @@ public class ZombieScript : MonoBehaviour
 			anim.SetFloat("Vel" ,velocidade);
 		}
 		else {
-			timer += Time.deltaTime*1;
+			timer += Time.deltaTime;
 			if(timer >= 2)
 			{
 				Cdano = true;

@@ -20,7 +20,7 @@ public class Atmosfera01 : MonoBehaviour {
 		}
 		else
 		{
-			time += Time.deltaTime * 1;
+			time += Time.deltaTime;
 			transform.Rotate( Time.deltaTime * speed, 0,0);
 		}
 	}

@@ -16,7 +16,7 @@ public class FirstIntro : MonoBehaviour {
 	void Update () 
 	{
 		
-		TempoParaPassar +=1*Time.deltaTime;//incrimenta assim que passa as fases
+		TempoParaPassar += Time.deltaTime;//incrimenta assim que passa as fases
 		
 		if(i < Imagens.Length && TempoParaPassar > 3)
 			{

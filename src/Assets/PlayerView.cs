@@ -20,13 +20,7 @@ public class PlayerView : MonoBehaviour
 		
 		Vector3 position = transform.position;
 		position.y = (minY + maxY)/2;
-		transform.position = position;
-		
-		position = transform.position;
 		position.x = initialX;
-		transform.position = position;
-		
-		position = transform.position;
 		position.z = initialZ;
 		transform.position = position;
 		

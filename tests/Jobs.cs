@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// One test a job of the game, numbered as in the list of jobs.
+// One test a job of the game.
 public class Jobs : Play
 {
 	internal static GameObject Camera(int velocidade, out PlayerView view)
@@ -23,7 +23,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J01_CameraStartsInPlaceAndMovesWithTheKeys()
+	public void CameraStartsInPlaceAndMovesWithTheKeys()
 	{
 		PlayerView view;
 		GameObject camera = Camera(10, out view);
@@ -40,7 +40,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J02_ClickingAUnitSelectsItsId()
+	public void ClickingAUnitSelectsItsId()
 	{
 		Make("CityCenter", 0, 0, typeof(City_Center));
 		Scene.Frame();
@@ -52,7 +52,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J03_RightClickPlacesAMarkerThatTheSelectedUnitWalksTo()
+	public void RightClickPlacesAMarkerThatTheSelectedUnitWalksTo()
 	{
 		GameObject marker = GameObject.Prefab("PathFinder");
 		marker.AddComponent<SphereCollider>();
@@ -97,7 +97,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J04_AMinerMinesTenOfEachOreAndAnEmptyOreGoes()
+	public void AMinerMinesTenOfEachOreAndAnEmptyOreGoes()
 	{
 		WorksTheSource("Miner", "OreStone", typeof(StoneOre), "Stone");
 		WorksTheSource("Miner", "OreCoal", typeof(CoalOre), "Coal");
@@ -106,13 +106,13 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J05_ALumberjackCutsTenWoodAndAnEmptyForestGoes()
+	public void ALumberjackCutsTenWoodAndAnEmptyForestGoes()
 	{
 		WorksTheSource("Lumberjack", "Forest", typeof(Arvore), "wood");
 	}
 
 	[Fact]
-	public void J06_WorkersHandTheirLoadToTheCity()
+	public void WorkersHandTheirLoadToTheCity()
 	{
 		Make("CityCenter", 0, 0, typeof(City_Center), typeof(SphereCollider));
 		GameObject lumberjack = Make("Lumberjack", 0, 5, typeof(Ally_Move), typeof(Animator), typeof(SphereCollider));
@@ -132,7 +132,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J07_AVillagerAtTheSchoolBecomesAStudent()
+	public void AVillagerAtTheSchoolBecomesAStudent()
 	{
 		Make("school", 0, 0, typeof(School), typeof(SphereCollider));
 		GameObject villager = Make("Villager", 0, 1, typeof(Ally_Move), typeof(Animator), typeof(SphereCollider));
@@ -150,7 +150,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J08_TheCityCenterPanelMakesVillagersAndShortensTheCooldown()
+	public void TheCityCenterPanelMakesVillagersAndShortensTheCooldown()
 	{
 		GameObject city;
 		Hud hud = CityPanel(out city);
@@ -188,7 +188,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J09_TheSchoolPanelTrainsEachKindOfWorker()
+	public void TheSchoolPanelTrainsEachKindOfWorker()
 	{
 		Hud hud = SchoolPanel();
 		Hud.villagers = 4;
@@ -217,7 +217,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J10_TheBuilderPanelRaisesBarracksAndArcherCampWithSmoke()
+	public void TheBuilderPanelRaisesBarracksAndArcherCampWithSmoke()
 	{
 		Hud hud = BuilderPanel();
 		City_Center.wood = 220;
@@ -242,7 +242,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J11_TheBonfireIsLitOnceFor20Coal()
+	public void TheBonfireIsLitOnceFor20Coal()
 	{
 		Hud hud = MakeHud();
 		hud.Fire = new GameObject("Bonfire");
@@ -257,7 +257,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J12_TheHudDrawsTheCitysResourcesEveryFrame()
+	public void TheHudDrawsTheCitysResourcesEveryFrame()
 	{
 		MakeHud();
 		City_Center.food = 1;
@@ -275,7 +275,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J13_EachWorkingFarmAddsOneFoodEvery12Seconds()
+	public void EachWorkingFarmAddsOneFoodEvery12Seconds()
 	{
 		Make("Farm", 0, 0, typeof(Fazendeiro));
 		Make("Farm", 5, 0, typeof(Fazendeiro)).SetActive(false);
@@ -286,7 +286,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J14_TheSunTurnsFor90SecondsThenTheZombiesWake()
+	public void TheSunTurnsFor90SecondsThenTheZombiesWake()
 	{
 		GameObject zombie = new GameObject("Zombie");
 		zombie.SetActive(false);
@@ -308,7 +308,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J15_AZombieWalksToTheCityAndWearsItDown()
+	public void AZombieWalksToTheCityAndWearsItDown()
 	{
 		GameObject zombie = Zombie(Make("CityCenter", 0, 0, typeof(City_Center), typeof(SphereCollider)), 0, 10);
 		Run(5);
@@ -321,7 +321,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J16_AtZeroHpTheGameIsOverAndQuits4SecondsLater()
+	public void AtZeroHpTheGameIsOverAndQuits4SecondsLater()
 	{
 		MakeHud();
 		GameObject city = Make("CityCenter", 0, 0, typeof(City_Center));
@@ -338,7 +338,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J17_ClickingABuildingSelectsItsPanelWithItsSound()
+	public void ClickingABuildingSelectsItsPanelWithItsSound()
 	{
 		foreach (var (script, panel) in new[] { (typeof(CenterCitySelector), 1), (typeof(SchoolSelector), 2), (typeof(BarracksSelector), 3), (typeof(ArcherCampSelector), 4),
 			(typeof(BuilderSelector), 5), (typeof(FireSelect), 6), (typeof(TerrainSelector), 0), (typeof(City_Center), 1) })
@@ -355,7 +355,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J18_TheMainMenuLightsUpAndStartsOrQuits()
+	public void TheMainMenuLightsUpAndStartsOrQuits()
 	{
 		foreach (Type script in new[] { typeof(NewStory), typeof(LoadGame), typeof(QuitGame) })
 		{
@@ -376,7 +376,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J19_TheIntroShowsItsPicturesThenLoadsTheNextScene()
+	public void TheIntroShowsItsPicturesThenLoadsTheNextScene()
 	{
 		foreach (var (script, next) in new[] { (typeof(FirstIntro), "Intro 02"), (typeof(SecondIntro), "Menu") })
 		{
@@ -398,7 +398,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J20_TheMKeyTogglesTheMinimap()
+	public void TheMKeyTogglesTheMinimap()
 	{
 		Camera minimap = Get<Camera>(Make("Minimap", 0, 0, typeof(Camera), typeof(Mapa)));
 		minimap.rect = new Rect(0.75f, 0, 0.25f, 0.3f);
@@ -409,7 +409,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J21_TheGamesCursorIsDrawnAtTheMouse()
+	public void TheGamesCursorIsDrawnAtTheMouse()
 	{
 		Texture cursor = Get<Mouse>(Make("MainCamera", 0, 0, typeof(Mouse))).normalCursor = new Texture2D();
 		Input.mousePosition = new Vector3(100, 700, 0);
@@ -419,7 +419,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J22_DraggingDrawsTheRectangle()
+	public void DraggingDrawsTheRectangle()
 	{
 		Get<Selector>(Make("MainCamera", 0, 0, typeof(Selector))).rectangle = new Texture2D();
 		Input.mousePosition = new Vector3(100, 700, 0);
@@ -432,7 +432,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J23_TheWalkAnimationFollowsTheVelocity()
+	public void TheWalkAnimationFollowsTheVelocity()
 	{
 		GameObject unit = Make("Villager", 0, 0, typeof(VillagerAnimator), typeof(Animator), typeof(Rigidbody));
 		Get<Rigidbody>(unit).velocity = new Vector3(3, 0, 4);
@@ -441,7 +441,7 @@ public class Jobs : Play
 	}
 
 	[Fact]
-	public void J24_ARightClickAtTimer30MakesAUnitBesideTheCityCenter()
+	public void ARightClickAtTimer30MakesAUnitBesideTheCityCenter()
 	{
 		Get<VillagerButton>(Make("UI", 0, 0, typeof(VillagerButton))).Unit = GameObject.Prefab("Villager");
 		Make("CityCenter", 10, 10, typeof(City_Center));
